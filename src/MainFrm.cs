@@ -1,18 +1,7 @@
 using System.Windows.Forms;
-using TVAMS.Config;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraCharts;
-using DevExpress.XtraPivotGrid;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.Utils;
-using DevExpress.XtraGrid.Views.Copy;
 using System.Deployment.Application;
-using DevExpress.XtraCharts.Designer;
-using DevExpress.XtraReports.UI;
-using TVAMS.BusinessLogic.BizEntities;
-using Excel = Microsoft.Office.Interop.Excel;
+using TVAMS.PresentationServices.Forms.DetailFrms;
 namespace TVAMS
 {
     public partial class MainFrm : Form
@@ -22,5 +11,15 @@ namespace TVAMS
         /// It starts false, so anything reading it sees an invalid license until code sets it.
         /// </summary>
         private static bool _validLicense = false;
+
+        public MainFrm()
+        {
+            InitializeComponent();
+        }
+
+        private void menuItem_BangKeChungTu_Click(object sender, System.EventArgs e)
+        {
+            new BangKeChungTuFrm().Show(this);
+        }
     }
 }
