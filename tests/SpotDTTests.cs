@@ -67,6 +67,20 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void RefusedUpdatesReturnFalseAndStopTheRepricing()
+        {
+            Booking booking = new Booking();
+            string[] data = booking.AddSpot(Booking.Monday, "B", amount: 7);
+            data[6] = new string('x', 256);
+            Assert.False(SpotDT.UpdateByID(data[0], data));
+            Assert.False(SpotDT.UpdateSpotInfo(data[0], data));
+            Assert.False(SpotDT.UpdateGPRP(data[0], "1e20", "1"));
+            Assert.False(SpotDT.UpdateSpotInfoAndPriceByID(data[0], data));
+            string[] row = Booking.Read(data[0]);
+            Assert.Equal(new[] { 7m, 0m }, new[] { Dec(row[7]), Dec(row[16]) });
+        }
+
+        [Fact]
         public void SpotLookupsFindTheSpotsOfSlotDateAndBooking()
         {
             Booking booking = new Booking();

@@ -184,9 +184,10 @@ namespace TVAMS.DataTranslationServices.DT
         /// execute Update Recordset that request by @SqlStatement_nvachar,
         /// then refresh the actual GRP when the update succeeded.
         /// Return: 
-        ///     True.        
+        ///     True:  Success, 
+        ///     False:  Fail.        
         /// </summary>
-        /// <returns>True.</returns>
+        /// <returns>True:  Success,False:  Fail.</returns>
         public static bool UpdateByID(string iD, string[] data)
         {
             // Tao cau lenh
@@ -212,13 +213,13 @@ namespace TVAMS.DataTranslationServices.DT
                                                         COLOR, EcsField(COLOR, data[18])
                                                     )
                                         + " WHERE " + ID + " = " + EcsField(ID, iD);
-            // GPRP totals are refreshed only after the spot row was written. The method returns
-            // true whatever the update outcome.
-            if (_dBProvider.DAQuery(sqlStatement))
+            // GPRP totals are refreshed only after the spot row was written.
+            bool result = _dBProvider.DAQuery(sqlStatement);
+            if (result)
             {
                 UpdateActualGRP(iD);
             }
-            return true;
+            return result;
         }
 
         /// <summary>
@@ -275,9 +276,10 @@ namespace TVAMS.DataTranslationServices.DT
         /// execute Update Recordset that request by @SqlStatement_nvachar,
         /// then refresh the actual GRP when the update succeeded.
         /// Return: 
-        ///     True.        
+        ///     True:  Success, 
+        ///     False:  Fail.        
         /// </summary>
-        /// <returns>True.</returns>
+        /// <returns>True:  Success,False:  Fail.</returns>
         public static bool UpdateSpotInfo(string iD, string[] data)
         {
             // Tao cau lenh
@@ -300,13 +302,13 @@ namespace TVAMS.DataTranslationServices.DT
                                                         GPRP, EcsField(GPRP, data[16])
                                                     )
                                         + " WHERE " + ID + " = " + EcsField(ID, iD);
-            // As in UpdateByID, GRP is refreshed only on a successful update, and true is returned
-            // either way.
-            if (_dBProvider.DAQuery(sqlStatement))
+            // As in UpdateByID, GRP is refreshed only on a successful update.
+            bool result = _dBProvider.DAQuery(sqlStatement);
+            if (result)
             {
                 UpdateActualGRP(iD);
             }
-            return true;
+            return result;
         }
         /// <summary>
         /// execute DeleteByID Recordset that request by @SqlStatement_nvachar 
@@ -612,7 +614,7 @@ namespace TVAMS.DataTranslationServices.DT
 
         /// <summary>
         /// gross is written to Amount alongside GPRP. GRP totals are refreshed only if the update
-        /// succeeds, and true is returned either way.
+        /// succeeds. Returns the update's result.
         /// </summary>
         internal static bool UpdateGPRP(string spotID, string gprp, string gross)
         {
@@ -621,11 +623,12 @@ namespace TVAMS.DataTranslationServices.DT
                                      + string.Format("{0} = {1}", GPRP, EcsField(GPRP, gprp))
                                      + string.Format(" , {0} = {1}", AMOUNT, EcsField(AMOUNT, gross))
                                      + " WHERE " + ID + " = " + EcsField(ID, spotID);
-            if (_dBProvider.DAQuery(sqlStatement))
+            bool result = _dBProvider.DAQuery(sqlStatement);
+            if (result)
             {
                 UpdateActualGRP(spotID);
             }
-            return true;
+            return result;
         }
 
         /// <summary>
@@ -754,7 +757,6 @@ namespace TVAMS.DataTranslationServices.DT
             // overwritten below with prices computed in the database from the updated row, so the
             // values in data[7] and data[8] do not last.
             result = SpotDT.UpdateByID(spotID, data);
-            // UpdateByID always returns true, so this exit is never taken.
             if (!result) return result;
 
             // The price functions run after the slot, date and position are saved, because they
