@@ -1,5 +1,8 @@
 using System;
+using Xunit;
 using TVAMS.PresentationServices.ViewObjects;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace TVAMS.Tests
 {
