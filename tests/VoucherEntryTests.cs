@@ -47,6 +47,20 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void MainWindowOpensTheVoucherFormFromItsMenu()
+        {
+            using (MainFrm main = new MainFrm())
+            {
+                main.Show();
+                main.MainMenuStrip.Items[0].PerformClick();
+                Application.DoEvents();
+                BangKeChungTuFrm form = Application.OpenForms.OfType<BangKeChungTuFrm>().Single();
+                Assert.Same(main, form.Owner);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void VoucherTypedInAndSavedTwiceIsOneUpdatedRow()
         {
             string number = "CT " + Guid.NewGuid();
