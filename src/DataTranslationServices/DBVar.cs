@@ -44,23 +44,24 @@ namespace DataTranslationServices
             {
                 return "NULL";
             }
+            value = value ?? string.Empty;
             CultureInfo invariant = CultureInfo.InvariantCulture;
             switch (type)
             {
                 case Type.DBGuid:
-                    return "'" + Guid.Parse(value ?? string.Empty).ToString() + "'";
+                    return "'" + Guid.Parse(value).ToString() + "'";
                 case Type.DBDateTime:
-                    return "'" + DateTimeUtil.StandardizeDateTime(DateTime.Parse(value ?? string.Empty, invariant)) + "'";
+                    return "'" + DateTimeUtil.StandardizeDateTime(DateTime.Parse(value, invariant)) + "'";
                 case Type.DBAnsiStringFixedLength:
-                    return "'" + (value ?? string.Empty).Replace("'", "''") + "'";
+                    return "'" + value.Replace("'", "''") + "'";
                 case Type.DBString:
-                    return "N'" + (value ?? string.Empty).Replace("'", "''") + "'";
+                    return "N'" + value.Replace("'", "''") + "'";
                 case Type.DBInt16:
-                    return short.Parse(value ?? string.Empty, NumberStyles.Integer, invariant).ToString(invariant);
+                    return short.Parse(value, NumberStyles.Integer, invariant).ToString(invariant);
                 case Type.DBDecimal:
-                    return decimal.Parse(value ?? string.Empty, NumberStyles.Number | NumberStyles.AllowExponent, invariant).ToString(invariant);
+                    return decimal.Parse(value, NumberStyles.Number | NumberStyles.AllowExponent, invariant).ToString(invariant);
                 case Type.DBBoolean:
-                    switch ((value ?? string.Empty).Trim().ToLowerInvariant())
+                    switch (value.Trim().ToLowerInvariant())
                     {
                         case "true":
                         case "1":
