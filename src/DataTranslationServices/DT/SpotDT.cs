@@ -404,13 +404,13 @@ namespace TVAMS.DataTranslationServices.DT
             return _dBProvider.DARetrieve(sqlStatement, out table);
         }
 
-        internal static bool GetSpotNumberOfBookSch(string p, out string[][] table)
+        internal static bool GetSpotNumberOfBookSch(string bookID, out string[][] table)
         {
             // Tao cau lenh
             string sqlStatement = " SELECT "
                                         + " COUNT(*)"
                                         + " FROM " + TABLE_NAME
-                                        + " WHERE " + BOOKSCHEUDLERID + " = " + EcsField(BOOKSCHEUDLERID, p)
+                                        + " WHERE " + BOOKSCHEUDLERID + " = " + EcsField(BOOKSCHEUDLERID, bookID)
                                         + " AND " + VALID_SPOTS;
             return _dBProvider.DARetrieve(sqlStatement, out table);
         }
@@ -428,19 +428,19 @@ namespace TVAMS.DataTranslationServices.DT
             return _dBProvider.DARetrieve(sqlStatement, out table);
         }
 
-        internal static bool GetPrioritySpotNumber(string p, out string[][] table)
+        internal static bool GetPrioritySpotNumber(string bookID, out string[][] table)
         {
             // Tao cau lenh
             string sqlStatement = " SELECT "
                                         + " COUNT(*)"
                                         + " FROM " + TABLE_NAME
-                                        + " WHERE " + BOOKSCHEUDLERID + " = " + EcsField(BOOKSCHEUDLERID, p)
+                                        + " WHERE " + BOOKSCHEUDLERID + " = " + EcsField(BOOKSCHEUDLERID, bookID)
                                         + " AND " + POSITION + " != " + EcsField(POSITION, "A")
                                         + " AND " + VALID_SPOTS;
             return _dBProvider.DARetrieve(sqlStatement, out table);
         }
 
-        internal static bool GetValueOfBook(string p, out string[][] table)
+        internal static bool GetValueOfBook(string bookID, out string[][] table)
         {
             // Tao cau lenh
             string sqlStatement = string.Format(@"
@@ -454,17 +454,17 @@ namespace TVAMS.DataTranslationServices.DT
                 where b.BS_ID = {0}
         GROUP BY c.CT_Code, c.C_Code, c.CS_Code,
 			c.Cus_Name, c.C_ID, c.CS_BookPolicy, c.CS_Value, 
-			c.CS_Discount, c.CS_PriorityDiscount, c.CS_BonusDiscount, b.P_Discount, b.P_PriorityDiscount, b.SP_GrossAmount, b.SP_GrossPriorityAmount) t", EcsField(BOOKSCHEUDLERID, p));
+			c.CS_Discount, c.CS_PriorityDiscount, c.CS_BonusDiscount, b.P_Discount, b.P_PriorityDiscount, b.SP_GrossAmount, b.SP_GrossPriorityAmount) t", EcsField(BOOKSCHEUDLERID, bookID));
             return _dBProvider.DARetrieve(sqlStatement, out table);
         }
 
-        internal static bool GetPriorityValueOfBook(string p, out string[][] table)
+        internal static bool GetPriorityValueOfBook(string bookID, out string[][] table)
         {
             // Tao cau lenh
             string sqlStatement = " SELECT "
                                         + string.Format("SUM({0})", PRIORITYAMOUNT)
                                         + " FROM " + TABLE_NAME
-                                        + " WHERE " + BOOKSCHEUDLERID + " = " + EcsField(BOOKSCHEUDLERID, p)
+                                        + " WHERE " + BOOKSCHEUDLERID + " = " + EcsField(BOOKSCHEUDLERID, bookID)
                                         + " AND " + POSITION + " != " + EcsField(POSITION, "A")
                                         + " AND " + VALID_SPOTS;
             return _dBProvider.DARetrieve(sqlStatement, out table);
@@ -537,7 +537,7 @@ namespace TVAMS.DataTranslationServices.DT
         /// target are compared by name after left joins, a booking with no GRP, market or target
         /// never matches.
         /// </summary>
-        internal static bool FindSpotBookGRPInCUT(string date, string cut, string Campaign, string market, string target, out string[][] table)
+        internal static bool FindSpotBookGRPInCUT(string date, string cut, string campaign, string market, string target, out string[][] table)
         {
             // Tao cau lenh
             string sqlStatement = string.Format(@"select sp.ID 
@@ -570,7 +570,7 @@ namespace TVAMS.DataTranslationServices.DT
             where sp.Status in (0, 1, 4) and sp.BookDate = {0} and sb.Name = {1} and t.Campaign = {2} and market.Name = {3} and target.Name = {4}"
                 , DBVar.EscByVarType(date, DBVar.Type.DBDateTime)
                 , DBVar.EscByVarType(cut, DBVar.Type.DBString)
-                , DBVar.EscByVarType(Campaign, DBVar.Type.DBString)
+                , DBVar.EscByVarType(campaign, DBVar.Type.DBString)
                 , DBVar.EscByVarType(market, DBVar.Type.DBString)
                 , DBVar.EscByVarType(target, DBVar.Type.DBString));
             return _dBProvider.DARetrieve(sqlStatement, out table);
@@ -816,7 +816,7 @@ namespace TVAMS.DataTranslationServices.DT
         /// - 1 depends on the server's DATEFIRST setting; with the default setting Sunday gives 0.
         /// A null cut disables the sub-block filter.
         /// </summary>
-        internal static bool GetDeGRPSpot(string p, string cut, out string[][] table)
+        internal static bool GetDeGRPSpot(string bookID, string cut, out string[][] table)
         {
             // Tao cau lenh
             string sqlStatement = string.Format(@"select NEWID()
@@ -847,7 +847,7 @@ namespace TVAMS.DataTranslationServices.DT
             group by 	bs.ID
 	            , sl.ID
 	            , f.BookDate"
-            , EcsField(BOOKSCHEUDLERID, p)
+            , EcsField(BOOKSCHEUDLERID, bookID)
             , DBVar.EscByVarType(cut, DBVar.Type.DBString));
             return _dBProvider.DARetrieve(sqlStatement, out table);
         }
@@ -857,7 +857,7 @@ namespace TVAMS.DataTranslationServices.DT
         /// week-shifted averages (the GetForecastGRPSpot logic) matched by slot and date, with 0
         /// where no forecast exists.
         /// </summary>
-        internal static bool GetPlanGRPSpot(string p, string cut, out string[][] table)
+        internal static bool GetPlanGRPSpot(string bookID, string cut, out string[][] table)
         {
             // Tao cau lenh
             string sqlStatement = string.Format(@"select NEWID()
@@ -904,7 +904,7 @@ namespace TVAMS.DataTranslationServices.DT
                     group by 	bs.ID
 	                    , sl.ID
 	                    , f.BookDate"
-                    , EcsField(BOOKSCHEUDLERID, p)
+                    , EcsField(BOOKSCHEUDLERID, bookID)
                     , DBVar.EscByVarType(cut, DBVar.Type.DBString));
             return _dBProvider.DARetrieve(sqlStatement, out table);
         }
@@ -913,14 +913,14 @@ namespace TVAMS.DataTranslationServices.DT
         /// Only data[13] (Policty) and data[14] (Priority) are read, but data must still be at
         /// least 15 long.
         /// </summary>
-        internal static bool UpdatePolicy(string p, string[] data)
+        internal static bool UpdatePolicy(string spotID, string[] data)
         {
             // Tao cau lenh
             string sqlStatement = string.Format(@"Update Spot set Policty = {0}, Priority = {1}
                 where ID = {2}", 
                                                 EcsField(POLICTY, data[13]), 
                                                 EcsField(PRIORITY, data[14]), 
-                                                EcsField(ID, p)
+                                                EcsField(ID, spotID)
                                                 );
             return _dBProvider.DAQuery(sqlStatement);
         }
