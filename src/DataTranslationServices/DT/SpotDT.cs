@@ -719,7 +719,7 @@ namespace TVAMS.DataTranslationServices.DT
             // A separate DBAccess instance is used here because the DataSet overload ExecuteQuery
             // is called on it, not on the shared provider.
             DBAccess dbAccess = DBAccess.CreateInstance();
-            System.Data.DataSet set = new System.Data.DataSet();
+            System.Data.DataSet set;
             // The result of ExecuteQuery is not checked, so callers get whatever set it leaves and
             // must handle an empty one.
             dbAccess.ExecuteQuery(sqlStatement, out set);
@@ -751,12 +751,10 @@ namespace TVAMS.DataTranslationServices.DT
 
         public static bool UpdateSpotInfoAndPriceByID(string spotID, string[] data)
         {
-            bool result = false;
-
             // UpdateByID writes the given Amount and PriorityAmount first. Both are then
             // overwritten below with prices computed in the database from the updated row, so the
             // values in data[7] and data[8] do not last.
-            result = SpotDT.UpdateByID(spotID, data);
+            bool result = SpotDT.UpdateByID(spotID, data);
             if (!result) return result;
 
             // The price functions run after the slot, date and position are saved, because they
