@@ -64,7 +64,7 @@ namespace TVAMS.DataTranslationServices.DT
             // nothing.
             switch (field)
             {               
-                #region Tape
+                #region Spot
 
                 case ID:
                     return DBVar.EscByVarType(value, DBVar.Type.DBGuid, DBVar.DBNull.NotAble);
@@ -120,7 +120,7 @@ namespace TVAMS.DataTranslationServices.DT
                     return DBVar.EscByVarType(value, DBVar.Type.DBGuid, DBVar.DBNull.Able);
                 case COLOR:
                     return DBVar.EscByVarType(value, DBVar.Type.DBString, DBVar.DBNull.Able);                    
-                #endregion Tape
+                #endregion Spot
 
                 default:
                     return null;
